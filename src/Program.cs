@@ -15,7 +15,7 @@ namespace SpeechTest
             var sampleName = args[0];
             Console.WriteLine(args[0]);
             var text = File.ReadAllText(sampleName + ".txt");
-            var speaker = new SpeechSynthesizer();
+            using var speaker = new SpeechSynthesizer();
 
             // Any second argument, whatever its value, selects the Japanese voice and slows the
             // rate to -4 on the -10 to 10 scale.

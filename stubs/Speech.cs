@@ -1,4 +1,4 @@
-// Stands in for System.Speech, Windows only: espeak-ng speaks and sox sets the format.
+// Stands in for System.Speech, Windows only: espeak-ng speaks; sox sets the format at Dispose.
 using System.Diagnostics;
 
 namespace System.Speech.AudioFormat
@@ -11,7 +11,7 @@ namespace System.Speech.AudioFormat
 
 namespace System.Speech.Synthesis
 {
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         string voice = "en", path;
         AudioFormat.SpeechAudioFormatInfo format;
@@ -31,9 +31,13 @@ namespace System.Speech.Synthesis
 
         public void Speak(string text)
         {
-            var temp = path + "~.wav";
             Process.Start("espeak-ng", ["-v", voice, "-s", $"{175 * Math.Pow(3, Rate / 10.0):0}",
-                "-w", temp, "--", text]).WaitForExit();
+                "-w", path + "~.wav", "--", text]).WaitForExit();
+        }
+
+        public void Dispose()
+        {
+            var temp = path + "~.wav";
             Process.Start("sox", [temp, "-r", $"{format.SampleRate}", "-b", $"{format.Bits:D}",
                 "-c", $"{format.Channels:D}", path]).WaitForExit();
             IO.File.Delete(temp);
